@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class SDKManagerTests
+{
+    // Runs the manager on the given platform and catches what it writes to standard output from now on.
+    static SDKManager Use(RuntimePlatform platform, out StringWriter output)
+    {
+        Application.platform = platform;
+        var sdk = SDKManager.GetInstance();
+        Console.SetOut(output = new StringWriter());
+        return sdk;
+    }
+
+    class SDKWithoutActivity : SDKForAndroid
+    {
+        public SDKWithoutActivity() { ao = null; }
+    }
+
+    [Fact]
+    public void GetInstanceReturnsTheManagerOnTheSdkManagerObject()
+    {
+        var sdk = Use(RuntimePlatform.Android, out _);
+        Assert.Same(sdk, SDKManager.GetInstance());
+        Assert.Same(sdk, GameObject.Find("sdkManager").GetComponent<SDKManager>());
+    }
+
+    [Fact]
+    public void EachCallReachesItsActivityMethod()
+    {
+        var sdk = Use(RuntimePlatform.Android, out var output);
+        sdk.InIt();
+        sdk.Banner();
+        sdk.Inter();
+        sdk.Video();
+        sdk.Native(2);
+        sdk.Pay();
+        sdk.ExitGame();
+        Assert.Equal(new[] { "初始化成功", "currentActivity.showBannerAd()", "currentActivity.showInterAd()",
+            "currentActivity.showVideoAd()", "currentActivity.showNativeAd(2)", "currentActivity.doPay()",
+            "currentActivity.exitGame()" }, output.ToString().Trim().Split(Environment.NewLine));
+    }
+
+    [Fact]
+    public void EscapeExitsTheGame()
+    {
+        var sdk = Use(RuntimePlatform.Android, out var output);
+        sdk.LateUpdate();
+        Assert.Equal("", output.ToString());
+        Input.pressedKey = KeyCode.Escape;
+        sdk.LateUpdate();
+        Input.pressedKey = null;
+        Assert.Equal("currentActivity.exitGame()", output.ToString().Trim());
+    }
+
+    [Fact]
+    public void CallbacksFromTheActivityReachTheGame()
+    {
+        var sdk = Use(RuntimePlatform.Android, out var output);
+        sdk.VideoCallBack("");
+        sdk.PayCallBack("");
+        int videos = 0, pays = 0;
+        SDKManager.VideoBack video = () => videos++;
+        SDKManager.PayBack pay = () => pays++;
+        sdk.VideoCallBackEvent += video;
+        sdk.PayCallBackEvent += pay;
+        sdk.VideoCallBack("ok");
+        sdk.PayCallBack("ok");
+        sdk.VideoCallBackEvent -= video;
+        sdk.PayCallBackEvent -= pay;
+        Assert.Equal((1, 1), (videos, pays));
+        sdk.BannerCloseCallBack("");
+        sdk.QuitCallBack("");
+        Assert.Equal("currentActivity.showBannerAd()" + Environment.NewLine + "Application.Quit", output.ToString().Trim());
+    }
+
+    [Fact]
+    public void AFailedJavaCallThrowsNothing()
+    {
+        var sdk = new SDKWithoutActivity();
+        sdk.Banner();
+        sdk.Native(1);
+        sdk.ExitGame();
+    }
+}
