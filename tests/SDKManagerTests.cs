@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -9,6 +10,7 @@ public class SDKManagerTests
     static SDKManager Use(RuntimePlatform platform, out StringWriter output)
     {
         Application.platform = platform;
+        typeof(SDKManager).GetField("_SDKinstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         var sdk = SDKManager.GetInstance();
         Console.SetOut(output = new StringWriter());
         return sdk;
@@ -83,5 +85,42 @@ public class SDKManagerTests
         sdk.Banner();
         sdk.Native(1);
         sdk.ExitGame();
+    }
+
+    [Fact]
+    public void OnDesktopEachCallOnlyLogs()
+    {
+        var sdk = Use(RuntimePlatform.WindowsPlayer, out var output);
+        sdk.InIt();
+        sdk.Banner();
+        sdk.Inter();
+        sdk.Native(2);
+        sdk.Pay();
+        sdk.ExitGame();
+        Assert.Equal(new[] { "InIt==>初始化成功", "Banner--->PC平台无法调用", "Inter--->PC平台无法调用",
+            "Native--->PC平台无法调用", "Pay--->PC平台无法调用", "ExitGame--->PC平台无法调用" },
+            output.ToString().Trim().Split(Environment.NewLine));
+    }
+
+    [Fact]
+    public void OnDesktopVideoFinishesAtOnce()
+    {
+        var sdk = Use(RuntimePlatform.WindowsPlayer, out _);
+        int videos = 0;
+        SDKManager.VideoBack video = () => videos++;
+        sdk.VideoCallBackEvent += video;
+        sdk.Video();
+        sdk.VideoCallBackEvent -= video;
+        Assert.Equal(1, videos);
+    }
+
+    [Fact]
+    public void OnDesktopEscapeDoesNotExit()
+    {
+        var sdk = Use(RuntimePlatform.WindowsPlayer, out var output);
+        Input.pressedKey = KeyCode.Escape;
+        sdk.LateUpdate();
+        Input.pressedKey = null;
+        Assert.Equal("", output.ToString());
     }
 }
